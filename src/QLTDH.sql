@@ -1,0 +1,15 @@
+-- Schema of the program's database, QLTDH.db; the rooms are filled by a screen that is not here.
+CREATE TABLE PHONGHOC (
+    MAPHONG TEXT PRIMARY KEY,
+    TENPHONG TEXT,
+    SOGHE INTEGER
+);
+CREATE TABLE ThoiGianPhong (
+    MaTGP INTEGER PRIMARY KEY,
+    MaPhong TEXT NOT NULL REFERENCES PHONGHOC (MAPHONG),
+    ThuHoc TEXT,
+    CaHoc TEXT
+);
+INSERT INTO PHONGHOC VALUES ('A101', 'Phòng A101', 40);
+INSERT INTO PHONGHOC VALUES ('A102', 'Phòng A102', 60);
+INSERT INTO PHONGHOC VALUES ('B201', 'Phòng máy B201', 30);
