@@ -1,0 +1,24 @@
+#!/usr/bin/env bash
+# Installs what the program needs, starts Xvfb and the CUPS-PDF printer where they are not running,
+# then "./chay.sh test" builds and runs the tests, "./chay.sh start" builds and starts the program.
+set -euo pipefail
+cd "$(dirname "$0")"
+goi="mono-complete xvfb sqlite3 cups printer-driver-cups-pdf"
+if ! dpkg -s $goi >/dev/null 2>&1; then
+  apt-get update -qq
+  DEBIAN_FRONTEND=noninteractive apt-get install -y -qq $goi >/dev/null
+fi
+if [ -z "${DISPLAY:-}" ]; then
+  export DISPLAY=:99
+  [ -e /tmp/.X11-unix/X99 ] || { Xvfb :99 -screen 0 1024x768x24 >/dev/null 2>&1 & sleep 2; }
+fi
+pgrep -x cupsd >/dev/null || { cupsd; sleep 2; }
+if ! lpstat -p PDF >/dev/null 2>&1; then
+  lpadmin -p PDF -v cups-pdf:/ -E -P /usr/share/ppd/cups-pdf/CUPS-PDF_noopt.ppd
+  lpadmin -d PDF
+fi
+case "${1:-}" in
+  test) dotnet test tests ;;
+  start) dotnet build src -v q -nologo && exec mono src/bin/Debug/net48/CTDT_CN_ThoiGianPhong.exe ;;
+  *) echo "usage: ./chay.sh test|start" >&2; exit 2 ;;
+esac
