@@ -39,6 +39,16 @@ namespace LinhTinh
             using (var taiLieu = new In(luoi, tieuDe))
             using (var xem = new PrintPreviewDialog { Document = taiLieu })
             {
+                // Mono's print button (Tag 0) prints nothing by itself, and the preview leaves its
+                // own controller on the document.
+                xem.Controls.OfType<ToolBar>().Single().ButtonClick += (s, e) =>
+                {
+                    if (Equals(e.Button.Tag, 0))
+                    {
+                        taiLieu.PrintController = new StandardPrintController();
+                        taiLieu.Print();
+                    }
+                };
                 xem.ShowDialog();
             }
         }
@@ -52,6 +62,14 @@ namespace LinhTinh
         protected override void OnPrintPage(PrintPageEventArgs e)
         {
             base.OnPrintPage(e);
+            // Mono's printer surface draws text 100/72 times too far out and too large, and keeps
+            // its transform from page to page.
+            if (!this.PrintController.IsPreview)
+            {
+                e.Graphics.ResetTransform();
+                e.Graphics.ScaleTransform(0.72f, 0.72f);
+            }
+
             RectangleF le = e.MarginBounds;
             float y = le.Top;
             if (this.dongKeTiep == 0)
@@ -67,7 +85,7 @@ namespace LinhTinh
                 string[] dong = this.Dong[this.dongKeTiep];
                 for (int c = 0; c < dong.Length; c++)
                 {
-                    e.Graphics.DrawString(dong[c], this.chu, Brushes.Black, new RectangleF(le.Left + (c * rong), y, rong, cao));
+                    e.Graphics.DrawString(dong[c], this.chu, Brushes.Black, le.Left + (c * rong), y);
                 }
             }
 
