@@ -39,6 +39,12 @@ namespace LinhTinh
             using (var taiLieu = new In(luoi, tieuDe))
             using (var xem = new PrintPreviewDialog { Document = taiLieu })
             {
+                // Mono's preview answers a missing printer with a message of its own, not to the caller.
+                if (!taiLieu.PrinterSettings.IsValid)
+                {
+                    throw new InvalidPrinterException(taiLieu.PrinterSettings);
+                }
+
                 // Mono's print button (Tag 0) prints nothing by itself, and the preview leaves its
                 // own controller on the document.
                 xem.Controls.OfType<ToolBar>().Single().ButtonClick += (s, e) =>
