@@ -23,11 +23,12 @@ namespace CTDT_CN_ThoiGianPhong
                 return;
             }
 
+            string lenh = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "QLTDH.sql"));
             using (var ketNoi = new SqliteConnection(DuongDanDB.Lay()))
+            using (var taoBang = new SqliteCommand(lenh, ketNoi))
             {
                 ketNoi.Open();
-                string lenh = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "QLTDH.sql"));
-                new SqliteCommand(lenh, ketNoi).ExecuteNonQuery();
+                taoBang.ExecuteNonQuery();
             }
         }
     }

@@ -218,9 +218,9 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public int RowCount => this.Luoi.Rows.Count;
 
-        private DataGridView Luoi => this.GridControl.Luoi;
-
         public List<GridColumn> VisibleColumns => this.Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList();
+
+        private DataGridView Luoi => this.GridControl.Luoi;
 
         public void BeginInit()
         {
