@@ -37,7 +37,7 @@ namespace CTDT_CN_ThoiGianPhong.Tests
             Assert.Equal(new[] { "1|A101|2|3", "2|B201|7|3" }, Sql("SELECT * FROM ThoiGianPhong"));
 
             // A new row with no room breaks the schema's NOT NULL.
-            ((GridControl)Lay(form, "gridControl_Main")).Controls.OfType<Button>().Single().PerformClick();
+            DongMoi(form).PerformClick();
             Assert.Equal(new[] { NgonNgu.CTDT.LuuThatBai }, Bam(form, "barButtonItem_Luu"));
             Assert.Equal(2, Sql("SELECT * FROM ThoiGianPhong").Count);
         }
@@ -56,7 +56,7 @@ namespace CTDT_CN_ThoiGianPhong.Tests
         public void DongMoiDuocSoLonNhatCongMot()
         {
             var form = Mo(coDong: false);
-            var dongMoi = ((GridControl)Lay(form, "gridControl_Main")).Controls.OfType<Button>().Single();
+            var dongMoi = DongMoi(form);
             dongMoi.PerformClick();
             View(form).GetDataRow(0)["MaPhong"] = "A101";
             Bam(form, "barButtonItem_Luu");
@@ -159,6 +159,9 @@ namespace CTDT_CN_ThoiGianPhong.Tests
         private static GridView View(Form form) => (GridView)Lay(form, "gridView_Main");
 
         private static DataGridView Luoi(Form form) => ((GridControl)Lay(form, "gridControl_Main")).Controls.OfType<DataGridView>().Single();
+
+        /// <summary>The stand-in grid's new-item row.</summary>
+        private static Button DongMoi(Form form) => ((GridControl)Lay(form, "gridControl_Main")).Controls.OfType<Button>().Single();
 
         /// <summary>Each grid row's text as the grid shows it.</summary>
         private static List<string> HienThi(Form form)
