@@ -10,7 +10,12 @@ if ! dpkg -s $goi >/dev/null 2>&1; then
 fi
 if [ -z "${DISPLAY:-}" ]; then
   export DISPLAY=:99
-  [ -e /tmp/.X11-unix/X99 ] || { Xvfb :99 -screen 0 1024x768x24 >/dev/null 2>&1 & sleep 2; }
+  # a socket left by an Xvfb that has ended does not answer: start a new one and wait for its socket
+  if ! pgrep -f "Xvfb :99" >/dev/null; then
+    rm -f /tmp/.X11-unix/X99
+    Xvfb :99 -screen 0 1024x768x24 >/dev/null 2>&1 &
+    for _ in $(seq 30); do [ -e /tmp/.X11-unix/X99 ] && break; sleep 1; done
+  fi
 fi
 pgrep -x cupsd >/dev/null || { cupsd; sleep 2; }
 if ! lpstat -p PDF >/dev/null 2>&1; then
