@@ -12,7 +12,7 @@ if [ -z "${DISPLAY:-}" ]; then
   export DISPLAY=:99
   # a socket left by an Xvfb that has ended does not answer: start a new one and wait for its socket
   if ! pgrep -f "Xvfb :99" >/dev/null; then
-    rm -f /tmp/.X11-unix/X99
+    rm -f /tmp/.X11-unix/X99 /tmp/.X99-lock
     Xvfb :99 -screen 0 1024x768x24 >/dev/null 2>&1 &
     for _ in $(seq 30); do [ -e /tmp/.X11-unix/X99 ] && break; sleep 1; done
   fi
