@@ -237,18 +237,16 @@ namespace DevExpress.XtraGrid.Views.Grid
             this.Luoi.AutoGenerateColumns = false;
             foreach (GridColumn cot in this.VisibleColumns)
             {
-                var hop = new DataGridViewComboBoxColumn();
-                DataGridViewColumn moi = hop;
+                DataGridViewColumn moi;
                 if (cot.ColumnEdit is RepositoryItemComboBox danhSach)
                 {
+                    var hop = new DataGridViewComboBoxColumn();
                     hop.Items.AddRange(danhSach.Items.ToArray());
+                    moi = hop;
                 }
                 else if (cot.ColumnEdit is RepositoryItemGridLookUpEdit tim)
                 {
-                    hop.CellTemplate = new TraCuuCell();
-                    hop.DataSource = tim.DataSource;
-                    hop.DisplayMember = tim.DisplayMember;
-                    hop.ValueMember = tim.ValueMember;
+                    moi = new DataGridViewComboBoxColumn { CellTemplate = new TraCuuCell(), DataSource = tim.DataSource, DisplayMember = tim.DisplayMember, ValueMember = tim.ValueMember };
                 }
                 else
                 {
