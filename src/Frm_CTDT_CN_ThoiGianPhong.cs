@@ -104,20 +104,17 @@ namespace CTDT_CN_ThoiGianPhong
 
             this.thoiGianPhongTableAdapter.Fill(this.qLTDHDataSet.ThoiGianPhong);
           
-            LinhTinh.DanhSoTuDong j = new LinhTinh.DanhSoTuDong(this.gridView_Main, this.qLTDHDataSet.ThoiGianPhong, NgonNgu.CTDT.MaThoiGianPhong);
+            new LinhTinh.DanhSoTuDong(this.gridView_Main, this.qLTDHDataSet.ThoiGianPhong, NgonNgu.CTDT.MaThoiGianPhong);
         }
 
         private void barButtonItem_Xoa_ItemClick(object sender, ItemClickEventArgs e)
         {
-            DialogResult j;
-            bool k = false;
             // The dialog is shown before the try block, so a No answer never reaches Xoa.
-            j = MessageBox.Show(NgonNgu.CTDT.XacNhanXoa, NgonNgu.CTDT.ThongBao, MessageBoxButtons.YesNo);
+            DialogResult traLoi = MessageBox.Show(NgonNgu.CTDT.XacNhanXoa, NgonNgu.CTDT.ThongBao, MessageBoxButtons.YesNo);
 
             try
             {
-                k = DialogResult.Yes == j;
-                if (k)
+                if (traLoi == DialogResult.Yes)
                 {
                     LinhTinh.KiemTraXoa.Xoa(gridView_Main);
 
@@ -128,8 +125,7 @@ namespace CTDT_CN_ThoiGianPhong
             catch
             {
                 // The failure message appears only after the user has confirmed with Yes.
-                k = DialogResult.Yes == j;
-                if (k)
+                if (traLoi == DialogResult.Yes)
                 {
                     MessageBox.Show(NgonNgu.CTDT.XoaThatBai, NgonNgu.CTDT.Loi);
                 }
