@@ -14,7 +14,7 @@ namespace CTDT_CN_ThoiGianPhong.Tests
     using Xunit;
     using MiniExcel = MiniExcelLibs.MiniExcel;
 
-    /// <summary>Each job of the screen, run through the form as Program.Main starts it.</summary>
+    /// <summary>What the screen does, run through the form as Program.Main starts it.</summary>
     public class ThoiGianPhongTests
     {
         [Fact]

@@ -44,12 +44,12 @@ namespace LinhTinh
                     return;
                 }
 
-                foreach (var o in MiniExcel.Query(hop.FileName, useHeaderRow: true).Cast<IDictionary<string, object>>())
+                foreach (var dongTep in MiniExcel.Query(hop.FileName, useHeaderRow: true).Cast<IDictionary<string, object>>())
                 {
                     DataRow dong = bang.NewRow();
-                    foreach (var cot in view.Columns.Where(c => o.ContainsKey(c.Caption)))
+                    foreach (var cot in view.Columns.Where(c => dongTep.ContainsKey(c.Caption)))
                     {
-                        dong[cot.FieldName] = o[cot.Caption] ?? DBNull.Value;
+                        dong[cot.FieldName] = dongTep[cot.Caption] ?? DBNull.Value;
                     }
 
                     bang.Rows.Add(dong);
